@@ -28,14 +28,16 @@ namespace APOD_ZalviVik
             {
                 element.SetAttribute("target", "_blank");
                 string href = element.GetAttribute("href");
-                // The href must parse as an absolute URI, or this throws and later links stay
-                // unchanged.
-                System.Uri hrefUri = new Uri(href);
+                // An href that does not parse as an absolute URI is left as written.
+                System.Uri hrefUri;
+                if (!Uri.TryCreate(href, UriKind.Absolute, out hrefUri))
+                {
+                    continue;
+                }
                 if (string.IsNullOrEmpty(hrefUri.Host))
                 {
-                    // AbsolutePath begins with "/" and drops any query or fragment, so
-                    // "/a/b.html?x=1" becomes the site setting plus "/a/b.html".
-                    string newHref = Properties.Settings.Default.CurrentAPODSite + hrefUri.AbsolutePath;
+                    // The path, query and fragment are resolved against the site setting.
+                    string newHref = new Uri(new Uri(Properties.Settings.Default.CurrentAPODSite), hrefUri.PathAndQuery + hrefUri.Fragment).AbsoluteUri;
                     element.SetAttribute("href", newHref);
                 }
             }
