@@ -29,7 +29,7 @@ namespace APOD_ZalviVik
                 element.SetAttribute("target", "_blank");
                 string href = element.GetAttribute("href");
                 // An href that does not parse as an absolute URI is left as written.
-                System.Uri hrefUri;
+                Uri hrefUri;
                 if (!Uri.TryCreate(href, UriKind.Absolute, out hrefUri))
                 {
                     continue;
